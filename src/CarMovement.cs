@@ -1,0 +1,69 @@
+using UnityEngine;
+using UnityEngine.Networking;
+
+public partial class CarMovement : NetworkBehaviour
+{
+    // Start is called before the first frame update
+    void Start()
+    {
+    	rb = this.GetComponent<Rigidbody>();
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+        // Remote copies turn off their camera so each client renders only its own car.
+        if (isLocalPlayer == false)
+        {
+            cam.enabled = false;
+            return;
+        }
+
+
+        //Car Movement if you're on the ground
+        if (isGrounded == true)
+        {
+            if (rb.velocity.magnitude > maxSpeed)
+            {
+                // Lerp by brakeSpeed each frame pulls speed back toward the cap, so the slowdown
+                // depends on frame rate.
+                rb.velocity = Vector3.Lerp(rb.velocity, new Vector3(0, 0, 0), brakeSpeed);
+            }
+
+            if (Input.GetKey(KeyCode.W))
+            {
+                rb.velocity += transform.forward * speed;
+            }
+            if (Input.GetKey(KeyCode.S))
+            {
+                rb.velocity += -transform.forward * speed;
+            }
+            // Steering reuses speed as degrees per frame.
+            transform.Rotate(new Vector3(0, Input.GetAxis("Horizontal") * speed, 0));
+            if (Input.GetKey(KeyCode.Space))
+            {
+                rb.velocity = Vector3.Lerp(rb.velocity, new Vector3(0, 0, 0), brakeSpeed);
+            }
+        }
+        if (Input.GetKeyUp(KeyCode.R))
+        {
+
+            // Identity rotation rights the car upright, and the lift of one unit keeps it clear of
+            // the ground.
+            transform.rotation = new Quaternion(0, 0, 0, 1);
+            transform.position += transform.up;
+            rb.velocity = Vector3.zero;
+            rb.angularVelocity = Vector3.zero;
+        }
+    }
+    void OnCollisionEnter(Collision collision)
+    {
+        // Any contact, including a wall, counts as grounded; leaving any one contact clears it.
+        isGrounded = true;
+    }
+    void OnCollisionExit(Collision collision)
+    {
+        isGrounded = false;
+    }
+}
