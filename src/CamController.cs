@@ -2,6 +2,10 @@ using UnityEngine;
 
 public partial class CamController : MonoBehaviour
 {
+    public GameObject Car;
+    int CamMode;
+    Vector3 offset;
+
     // Start is called before the first frame update
     void Start()
     {

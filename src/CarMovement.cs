@@ -3,6 +3,11 @@ using UnityEngine.Networking;
 
 public partial class CarMovement : NetworkBehaviour
 {
+    public float speed = 0.5f, maxSpeed = 20, brakeSpeed = 0.1f;
+    public Camera cam;
+    Rigidbody rb;
+    bool isGrounded;
+
     // Start is called before the first frame update
     void Start()
     {

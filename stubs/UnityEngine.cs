@@ -1,0 +1,69 @@
+// Stands in for Unity's engine: only the members that src/ calls.
+global using Vector3 = System.Numerics.Vector3;
+global using Quaternion = System.Numerics.Quaternion;
+namespace UnityEngine;
+
+public static class Vector3Extensions
+{
+    extension(Vector3 v)
+    {
+        public float magnitude => v.Length();
+        public static Vector3 zero => Vector3.Zero;
+    }
+}
+
+public class Transform
+{
+    public Vector3 position;
+    public Quaternion rotation = Quaternion.Identity;
+    public Vector3 forward => Vector3.Transform(Vector3.UnitZ, rotation);
+    public Vector3 up => Vector3.Transform(Vector3.UnitY, rotation);
+
+    // About its own axes in Unity's order: z, then x, then y.
+    public void Rotate(Vector3 degrees)
+    {
+        var d = degrees * MathF.PI / 180;
+        rotation *= Quaternion.CreateFromYawPitchRoll(d.Y, d.X, d.Z);
+    }
+}
+
+public class GameObject
+{
+    public Transform transform = new();
+    public Component[] components;
+
+    public GameObject(params Component[] components) => Array.ForEach(this.components = components, c => c.gameObject = this);
+}
+
+public class Component
+{
+    public GameObject gameObject;
+    public Transform transform => gameObject.transform;
+    public T GetComponent<T>() => gameObject.components.OfType<T>().FirstOrDefault();
+}
+
+public class Behaviour : Component
+{
+    public bool enabled = true;
+}
+
+public class MonoBehaviour : Behaviour { }
+public class Camera : Behaviour { }
+public class Collision { }
+
+public class Rigidbody : Component
+{
+    public Vector3 velocity, angularVelocity;
+}
+
+public enum KeyCode { W, S, R, Space }
+
+// The player sets each frame's keys; each is pressed and let go within the frame.
+public static class Input
+{
+    public static string[] keys = [];
+    public static bool GetKey(KeyCode key) => keys.Contains(key.ToString());
+    public static bool GetKeyUp(KeyCode key) => GetKey(key);
+    public static float GetAxis(string horizontal) => (keys.Contains("D") ? 1 : 0) - (keys.Contains("A") ? 1 : 0);
+    public static bool GetButtonDown(string camSwitch) => keys.Contains("C");
+}
