@@ -1,0 +1,39 @@
+using UnityEngine;
+using Xunit;
+
+public class CarTests
+{
+    Player player = new();
+
+    [Fact]
+    public void DrivesTurnsAndRights()
+    {
+        var car = player.car.transform;
+        player.Frame("W D");
+        player.Frame("W D");
+        Assert.True(car.position.Z > 0 && car.forward.X > 0);
+        player.Frame("R");
+        Assert.Equal(Quaternion.Identity, car.rotation);
+        Assert.Equal(1, car.position.Y);
+        Assert.Equal(Vector3.Zero, player.car.GetComponent<Rigidbody>().velocity);
+    }
+
+    [Fact]
+    public void RemoteTurnsCameraOffAndStays()
+    {
+        player.Frame("W");
+        player.Frame("W");
+        Assert.False(player.remote.cam.enabled);
+        Assert.Equal(Vector3.Zero, player.remote.transform.position);
+    }
+
+    [Fact]
+    public void CamSwitchCyclesViews()
+    {
+        var camera = player.car.cam.transform;
+        player.Frame("C");
+        Assert.Equal(new Vector3(0, 1.3f, 0.1f), camera.position);
+        player.Frame("C");
+        Assert.Equal(new Vector3(0, 4, -5), camera.position);
+    }
+}
