@@ -38,9 +38,7 @@ public partial class CamController : MonoBehaviour
             offset = new Vector3(0f, 1.3f, 0.1f);
         }
 
-        // Offset is added in world space, so the behind view stays behind only while the car faces
-        // +Z.
-        transform.position = Car.transform.position + offset;
+        transform.position = Car.transform.position + Car.transform.TransformDirection(offset);
         transform.rotation = Car.transform.rotation;
 
 

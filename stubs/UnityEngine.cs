@@ -16,8 +16,9 @@ public class Transform
 {
     public Vector3 position;
     public Quaternion rotation = Quaternion.Identity;
-    public Vector3 forward => Vector3.Transform(Vector3.UnitZ, rotation);
-    public Vector3 up => Vector3.Transform(Vector3.UnitY, rotation);
+    public Vector3 forward => TransformDirection(Vector3.UnitZ);
+    public Vector3 up => TransformDirection(Vector3.UnitY);
+    public Vector3 TransformDirection(Vector3 direction) => Vector3.Transform(direction, rotation);
 
     // About its own axes in Unity's order: z, then x, then y.
     public void Rotate(Vector3 degrees)

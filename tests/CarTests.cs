@@ -35,5 +35,10 @@ public class CarTests
         Assert.Equal(new Vector3(0, 1.3f, 0.1f), camera.position);
         player.Frame("C");
         Assert.Equal(new Vector3(0, 4, -5), camera.position);
+        for (var i = 0; i < 360; i++)
+        {
+            player.Frame("D");
+        }
+        Assert.True(Vector3.Distance(new Vector3(0, 4, 5), camera.position) < 1e-3);
     }
 }
