@@ -19,7 +19,7 @@ public class Player
     }
 
     // Unity calls the private messages by name.
-    public static void Send(object script, string message, params object[] args) =>
+    static void Send(object script, string message, params object[] args) =>
         script.GetType().GetMethod(message, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(script, args);
 
     public void Frame(string keys)
