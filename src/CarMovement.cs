@@ -3,10 +3,11 @@ using UnityEngine.Networking;
 
 public partial class CarMovement : NetworkBehaviour
 {
-    public float speed = 0.5f, maxSpeed = 20, brakeSpeed = 0.1f;
+    public float speed = 30, maxSpeed = 20, brakeSpeed = 0.1f;
     public Camera cam;
     Rigidbody rb;
     bool isGrounded;
+    int contacts;
 
     // Start is called before the first frame update
     void Start()
@@ -38,14 +39,14 @@ public partial class CarMovement : NetworkBehaviour
 
             if (Input.GetKey(KeyCode.W))
             {
-                rb.velocity += transform.forward * speed;
+                rb.velocity += transform.forward * speed * Time.deltaTime;
             }
             if (Input.GetKey(KeyCode.S))
             {
-                rb.velocity += -transform.forward * speed;
+                rb.velocity += -transform.forward * speed * Time.deltaTime;
             }
-            // Steering reuses speed as degrees per frame.
-            transform.Rotate(new Vector3(0, Input.GetAxis("Horizontal") * speed, 0));
+            // Steering reuses speed as degrees per second.
+            transform.Rotate(new Vector3(0, Input.GetAxis("Horizontal") * speed * Time.deltaTime, 0));
             if (Input.GetKey(KeyCode.Space))
             {
                 rb.velocity = Vector3.Lerp(rb.velocity, new Vector3(0, 0, 0), brakeSpeed);
@@ -64,11 +65,12 @@ public partial class CarMovement : NetworkBehaviour
     }
     void OnCollisionEnter(Collision collision)
     {
-        // Any contact, including a wall, counts as grounded; leaving any one contact clears it.
+        // Grounded while any contact lasts, walls too.
+        contacts++;
         isGrounded = true;
     }
     void OnCollisionExit(Collision collision)
     {
-        isGrounded = false;
+        isGrounded = --contacts > 0;
     }
 }

@@ -1,4 +1,4 @@
-// Stands in for the Unity player: spawns the cars, calls their messages and runs a frame a line of keys.
+// Stands in for the Unity player: runs the cars a frame a line.
 using System.Reflection;
 using UnityEngine;
 
@@ -18,8 +18,7 @@ public class Player
         return car;
     }
 
-    // Unity calls the private messages by name.
-    static void Send(object script, string message, params object[] args) =>
+    public static void Send(object script, string message, params object[] args) =>
         script.GetType().GetMethod(message, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(script, args);
 
     public void Frame(string keys)

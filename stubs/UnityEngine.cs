@@ -20,7 +20,6 @@ public class Transform
     public Vector3 up => TransformDirection(Vector3.UnitY);
     public Vector3 TransformDirection(Vector3 direction) => Vector3.Transform(direction, rotation);
 
-    // About its own axes in Unity's order: z, then x, then y.
     public void Rotate(Vector3 degrees)
     {
         var d = degrees * MathF.PI / 180;
@@ -52,6 +51,8 @@ public class MonoBehaviour : Behaviour { }
 public class Camera : Behaviour { }
 public class Collision { }
 
+public class Time { public const float deltaTime = 1 / 60f; }
+
 public class Rigidbody : Component
 {
     public Vector3 velocity, angularVelocity;
@@ -59,7 +60,7 @@ public class Rigidbody : Component
 
 public enum KeyCode { W, S, R, Space }
 
-// The player sets each frame's keys; each is pressed and let go within the frame.
+// Keys are pressed and let go within a frame.
 public static class Input
 {
     public static string[] keys = [];

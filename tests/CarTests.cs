@@ -9,6 +9,9 @@ public class CarTests
     public void DrivesTurnsAndRights()
     {
         var car = player.car.transform;
+        // Leaving a wall keeps it grounded.
+        Player.Send(player.car, "OnCollisionEnter", new Collision());
+        Player.Send(player.car, "OnCollisionExit", new Collision());
         player.Frame("W D");
         player.Frame("W D");
         Assert.True(car.position.Z > 0 && car.forward.X > 0);
