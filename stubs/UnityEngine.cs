@@ -50,7 +50,6 @@ public class Behaviour : Component
 public class MonoBehaviour : Behaviour { }
 public class Camera : Behaviour { }
 public class Collision { }
-
 public class Time { public const float deltaTime = 1 / 60f; }
 
 public class Rigidbody : Component
