@@ -65,6 +65,6 @@ public static class Input
     public static string[] keys = [];
     public static bool GetKey(KeyCode key) => keys.Contains(key.ToString());
     public static bool GetKeyUp(KeyCode key) => GetKey(key);
-    public static float GetAxis(string horizontal) => (keys.Contains("D") ? 1 : 0) - (keys.Contains("A") ? 1 : 0);
-    public static bool GetButtonDown(string camSwitch) => keys.Contains("C");
+    public static float GetAxis(string axis) => (keys.Contains("D") ? 1 : 0) - (keys.Contains("A") ? 1 : 0);
+    public static bool GetButtonDown(string button) => keys.Contains("C");
 }
