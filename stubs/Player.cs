@@ -26,7 +26,7 @@ public class Player
         Input.keys = keys.Split(' ');
         foreach (var c in new[] { car, remote })
         {
-            c.transform.position += c.GetComponent<Rigidbody>().velocity / 60;
+            c.transform.position += c.GetComponent<Rigidbody>().velocity * Time.deltaTime;
             Send(c, "Update");
             Send(c.cam.GetComponent<CamController>(), "Update");
         }
